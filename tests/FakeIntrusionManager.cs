@@ -1,0 +1,30 @@
+using System;
+using System.Threading.Tasks;
+using Lantedor.Sdk.Intrusion.Interfaces;
+
+namespace Lantedor.Sdk.Intrusion.Tests
+{
+    /// <summary>
+    /// Stands where the host's intrusion manager does; the tests only check that it is handed on.
+    /// </summary>
+    internal class FakeIntrusionManager : IIntrusionManager
+    {
+        public IEngine Engine => null;
+
+        public IInputUpdater InputUpdater => null;
+
+        public IOutputUpdater OutputUpdater => null;
+
+        public IIntrusionUnitUpdater IntrusionUnitUpdater => null;
+
+        public IIntrusionAreaUpdater IntrusionAreaUpdater => null;
+
+        public IEventManager EventManager => null;
+
+        public event EventHandler<ExtensionSettingsEventArgs> RoleExtensionSettingsChanged { add { } remove { } }
+
+        public string GetRoleExtensionSettings(Guid extensionId) => null;
+
+        public Task SetRoleExtensionSettings(Guid extensionId, string settings) => Task.CompletedTask;
+    }
+}
