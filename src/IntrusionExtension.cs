@@ -163,8 +163,8 @@ namespace Lantedor.Sdk.Intrusion
                 case UnitEndPointType.IP:
                     return $"{productName} {configuration.IpEndPoint}";
                 case UnitEndPointType.Serial:
-                    // No separator here, so "P1" on COM3 gives "P1COM3".
-                    return $"{productName}{configuration.SerialPort}";
+                    // Product and port are separated by a space, so "P1" on COM3 gives "P1 COM3".
+                    return $"{productName} {configuration.SerialPort}";
                 default:
                 {
                     // Any other type uses the endpoint when one is present, else only the product
