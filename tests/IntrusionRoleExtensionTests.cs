@@ -28,7 +28,7 @@ namespace Lantedor.Sdk.Intrusion.Tests
         public async Task InitializeKeepsTheRoleAndTheManager()
         {
             var role = Guid.NewGuid();
-            var manager = new FakeIntrusionManager();
+            var manager = new Example.HostIntrusionManager();
             var extension = new RoleExtension();
             var obsoleteExtension = new RoleExtension();
 

@@ -23,7 +23,7 @@ namespace Lantedor.Sdk.Intrusion.Tests
         public async Task InitializeThenDisposeReleasesTheManager()
         {
             var unit = Guid.NewGuid();
-            var manager = new FakeIntrusionManager();
+            var manager = new Example.HostIntrusionManager();
             var driver = new Driver();
 
             await driver.InitializeAsync(unit, manager);

@@ -2,12 +2,13 @@ using System;
 using System.Threading.Tasks;
 using Lantedor.Sdk.Intrusion.Interfaces;
 
-namespace Lantedor.Sdk.Intrusion.Tests
+namespace Lantedor.Sdk.Intrusion.Example
 {
     /// <summary>
-    /// Stands where the host's intrusion manager does; the tests only check that it is handed on.
+    /// Stands where the host's intrusion manager role does: it is only handed to the role extension
+    /// and the driver, and offers no updaters.
     /// </summary>
-    internal class FakeIntrusionManager : IIntrusionManager
+    internal class HostIntrusionManager : IIntrusionManager
     {
         public IEngine Engine => null;
 
