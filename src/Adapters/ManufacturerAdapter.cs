@@ -9,12 +9,12 @@ namespace Lantedor.Sdk.Intrusion.Adapters
 {
     internal class ManufacturerAdapter : IManufacturer
     {
-        private readonly IntrusionExtension m_sdKExtension;
+        private readonly IntrusionExtension m_sdkExtension;
 
         /// <summary>
         /// Null when the extension lists no products.
         /// </summary>
-        public string DefaultProduct => m_sdKExtension.Products.FirstOrDefault();
+        public string DefaultProduct => m_sdkExtension.Products.FirstOrDefault();
 
         /// <summary>
         /// Built anew on each read; the value is always null because ExtensionAdapter.Discovery is
@@ -22,12 +22,12 @@ namespace Lantedor.Sdk.Intrusion.Adapters
         /// </summary>
         public IDictionary<Guid, IDiscoverable> Discoveries => new Dictionary<Guid, IDiscoverable>
         {
-            { m_sdKExtension.ExtensionId, m_sdKExtension.AsIntrusionUnitExtension().Discovery }
+            { m_sdkExtension.ExtensionId, m_sdkExtension.AsIntrusionUnitExtension().Discovery }
         };
 
-        public IList<Guid> Extensions => new[] { m_sdKExtension.ExtensionId };
+        public IList<Guid> Extensions => new[] { m_sdkExtension.ExtensionId };
 
-        public System.Windows.Media.ImageSource Icon => m_sdKExtension.Icon;
+        public System.Windows.Media.ImageSource Icon => m_sdkExtension.Icon;
 
         public bool IsActive
         {
@@ -43,7 +43,7 @@ namespace Lantedor.Sdk.Intrusion.Adapters
             }
         }
 
-        public string Name => m_sdKExtension.Name;
+        public string Name => m_sdkExtension.Name;
 
         public IDictionary<string, string> ProductDetails => new Dictionary<string, string>();
 
@@ -59,7 +59,7 @@ namespace Lantedor.Sdk.Intrusion.Adapters
         /// </summary>
         public IDictionary<Guid, List<string>> Products => new Dictionary<Guid, List<string>>
         {
-            { m_sdKExtension.ExtensionId, m_sdKExtension.Products }
+            { m_sdkExtension.ExtensionId, m_sdkExtension.Products }
         };
 
         public UnitType TypeOfUnit => UnitType.Intrusion;
@@ -71,9 +71,9 @@ namespace Lantedor.Sdk.Intrusion.Adapters
         /// </summary>
         public IDictionary<IDiscoverable, string> ProductDiscoveries { get; }
 
-        public ManufacturerAdapter(IntrusionExtension sdKExtension)
+        public ManufacturerAdapter(IntrusionExtension sdkExtension)
         {
-            m_sdKExtension = sdKExtension;
+            m_sdkExtension = sdkExtension;
             ProductDiscoveries = new Dictionary<IDiscoverable, string>();
         }
 
